@@ -45,7 +45,7 @@ public struct HexagonCalculationJob : IJobParallelFor
             }
         }
         
-        return index == -1 ? Vector2Int.one * -1 : new Vector2Int(index / 6 % mapSize[0].x, index / 6 / mapSize[0].y);
+        return index == -1 ? Vector2Int.one * -1 : new Vector2Int(index / 6 % mapSize[0].x, index / 6 / mapSize[0].x);
     }
 
     int GetHexagonIndex(Vector3 point)
