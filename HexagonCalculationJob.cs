@@ -14,8 +14,7 @@ public struct HexagonCalculationJob : IJobParallelFor
     
     public void Execute(int index)
     {
-        int result = GetHexagonIndex(positions[index]);
-        results[index] = result;
+        results[index] = GetHexagonIndex(positions[index]);
     }
     
     Vector2 CoordinateToPos(Vector2 coordinate, int width)
@@ -30,13 +29,12 @@ public struct HexagonCalculationJob : IJobParallelFor
     
     Vector2Int GetHexagonPosition(Vector3 point)
     {
-        Vector3 localPos = point;
         int index = -1;
         // Six vertices per cell; only each group's first vertex is tested, and the first within
         // range wins.
         for (int i = 0; i < vertices.Length; i += 6)
         {
-            float distance = Vector3.Distance(localPos, vertices[i]);
+            float distance = Vector3.Distance(point, vertices[i]);
             // Range is half the x gap between vertices 0 and 2, plus 0.1 tolerance.
             if (distance <= (vertices[2].x - vertices[0].x) * 0.5f + 0.1f)
             {
@@ -45,15 +43,14 @@ public struct HexagonCalculationJob : IJobParallelFor
             }
         }
         
-        return index == -1 ? Vector2Int.one * -1 : new Vector2Int(index / 6 % mapSize[0].x, index / 6 / mapSize[0].x);
+        return index == -1 ? -Vector2Int.one : new Vector2Int(index / 6 % mapSize[0].x, index / 6 / mapSize[0].x);
     }
 
     int GetHexagonIndex(Vector3 point)
     {
         Vector2Int hexPos = GetHexagonPosition(point);
         // Integer division shifts x by half the row: cell (3,5) gives map column 5.
-        Vector3 pos = new Vector3(hexPos.x + hexPos.y / 2, hexPos.y, 0);
-        Vector2Int mapCoordinate = new Vector2Int(Mathf.RoundToInt(pos.x), Mathf.RoundToInt(pos.y));
+        Vector2Int mapCoordinate = new Vector2Int(hexPos.x + hexPos.y / 2, hexPos.y);
         // Unmatched points give -1; others give a row-major index.
         return hexPos == -Vector2Int.one ? -1 : mapCoordinate.x + mapCoordinate.y * mapSize[0].x;
     }

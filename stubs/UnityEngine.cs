@@ -10,7 +10,6 @@ public record struct Vector2Int(int x, int y)
 {
     public static Vector2Int one => new(1, 1);
     public static Vector2Int operator -(Vector2Int a) => new(-a.x, -a.y);
-    public static Vector2Int operator *(Vector2Int a, int b) => new(a.x * b, a.y * b);
 }
 
 public record struct Vector3(float x, float y, float z)
@@ -51,7 +50,6 @@ public static class Mathf
     public const float Deg2Rad = MathF.PI / 180;
     public static float Sin(float f) => MathF.Sin(f);
     public static float Cos(float f) => MathF.Cos(f);
-    public static int RoundToInt(float f) => (int)MathF.Round(f);
 }
 
 public static class Random
